@@ -356,6 +356,129 @@ namespace TINYLib
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         public virtual extern void AboutBox();
 
+        [DispId(1)]
+        public virtual extern short TinyErrCode
+        {
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
+        [DispId(2)]
+        public virtual extern bool Initialize
+        {
+            [DispId(2)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(3)]
+        public virtual extern string UserPassWord
+        {
+            [DispId(3)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(4)]
+        public virtual extern bool ShowTinyInfo
+        {
+            [DispId(4)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(5)]
+        public virtual extern string ServerIP
+        {
+            [DispId(5)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(6)]
+        public virtual extern bool NetWorkINIT
+        {
+            [DispId(6)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(7)]
+        public virtual extern string SerialNumber
+        {
+            [DispId(7)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(8)]
+        public virtual extern string SpecialID
+        {
+            [DispId(8)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(9)]
+        public virtual extern string DataPartition
+        {
+            [DispId(9)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(9)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(10)]
+        public virtual extern int NTUserMax
+        {
+            [DispId(10)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
+        [DispId(11)]
+        public virtual extern int NTUser
+        {
+            [DispId(11)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
+        [DispId(12)]
+        public virtual extern int Counter
+        {
+            [DispId(12)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+            [DispId(12)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(13)]
+        public virtual extern int Timer
+        {
+            [DispId(13)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+            [DispId(13)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        public virtual extern event _DTinyEvents_TinyDisconnectEventHandler TinyDisconnect;
+
+        public virtual extern event _DTinyEvents_TinyHIDDidconnectEventHandler TinyHIDDidconnect;
+
         [DispId(17)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         public virtual extern void NextTinyHID();
@@ -507,6 +630,125 @@ namespace TINYLib
     [ComImport]
     public interface _DTiny
     {
+        [DispId(1)]
+        short TinyErrCode
+        {
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
+        [DispId(2)]
+        bool Initialize
+        {
+            [DispId(2)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(3)]
+        string UserPassWord
+        {
+            [DispId(3)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(4)]
+        bool ShowTinyInfo
+        {
+            [DispId(4)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(5)]
+        string ServerIP
+        {
+            [DispId(5)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(6)]
+        bool NetWorkINIT
+        {
+            [DispId(6)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(7)]
+        string SerialNumber
+        {
+            [DispId(7)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(8)]
+        string SpecialID
+        {
+            [DispId(8)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(9)]
+        string DataPartition
+        {
+            [DispId(9)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(9)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(10)]
+        int NTUserMax
+        {
+            [DispId(10)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
+        [DispId(11)]
+        int NTUser
+        {
+            [DispId(11)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+        }
+
+        [DispId(12)]
+        int Counter
+        {
+            [DispId(12)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+            [DispId(12)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
+        [DispId(13)]
+        int Timer
+        {
+            [DispId(13)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+            [DispId(13)]
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+
         [DispId(17)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         void NextTinyHID();
@@ -673,5 +915,72 @@ namespace TINYLib
         TPLUS_NETWORKUSER = 5,
         TPLUS_MAXNETWORKUSER = 6,
         TPLUS_ONLINEUSER = 7
+    }
+}
+namespace TINYLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using COMTypes = System.Runtime.InteropServices.ComTypes;
+    /// <summary>
+    /// Coclass interface of the HID control: new Tiny() creates a TinyClass.
+    /// </summary>
+    [Guid("1262a1cc-7b5c-4a3f-bffb-4128027a0979")]
+    [CoClass(typeof(TinyClass))]
+    [ComImport]
+    public interface Tiny: _DTiny, _DTinyEvents_Event
+    {
+    }
+}
+namespace TINYLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using COMTypes = System.Runtime.InteropServices.ComTypes;
+    /// <summary>
+    /// Coclass interface of the TinyPlus control: new TinyPlusCtrl() creates a TinyPlusCtrlClass.
+    /// </summary>
+    [Guid("052660db-4727-409b-a261-dc916ab85225")]
+    [CoClass(typeof(TinyPlusCtrlClass))]
+    [ComImport]
+    public interface TinyPlusCtrl: ITinyPlusCtrl
+    {
+    }
+}
+namespace TINYLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    /// <summary>
+    /// Managed events of _DTinyEvents. Subscribing goes through _DTinyEvents_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(_DTinyEvents), typeof(_DTinyEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DTinyEvents_Event
+    {
+        event _DTinyEvents_TinyDisconnectEventHandler TinyDisconnect;
+
+        event _DTinyEvents_TinyHIDDidconnectEventHandler TinyHIDDidconnect;
+    }
+}
+namespace TINYLib
+{
+    internal sealed partial class _DTinyEvents_EventProvider
+    {
+        event _DTinyEvents_TinyDisconnectEventHandler _DTinyEvents_Event.TinyDisconnect
+        {
+            add { add_TinyDisconnect(value); }
+            remove { remove_TinyDisconnect(value); }
+        }
+
+        event _DTinyEvents_TinyHIDDidconnectEventHandler _DTinyEvents_Event.TinyHIDDidconnect
+        {
+            add { add_TinyHIDDidconnect(value); }
+            remove { remove_TinyHIDDidconnect(value); }
+        }
     }
 }

@@ -232,7 +232,7 @@ namespace MultiSampleTiny_ASP.NET_2013_
         /// </summary>
         public TINYLib.Tiny show()
         {
-            TINYLib.Tiny t = (TINYLib.Tiny)System.Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("0CA5A93D-F6BD-4398-809A-9F767276EF77")));
+            TINYLib.Tiny t = (TINYLib.Tiny)System.Activator.CreateInstance(System.Type.GetTypeFromCLSID(new Guid("0CA5A93D-F6BD-4398-809A-9F767276EF77")));
             t.FirstTinyHID(txtKey.Text);
        
             return t;
