@@ -32,6 +32,15 @@ namespace SiteTests
             Assert.That(page.Enabled("pnlSet"), Is.EqualTo(enabled));
         }
 
+        /// <summary>Loads a number item into txtSet, writes it plus one and reads it back.</summary>
+        static void AssertWritesAndReadsBack(Page page, string item)
+        {
+            page = page.Post("ddlSet", item);
+            var value = (int.Parse(page.Value("txtSet")) + 1).ToString();
+            page = page.Post("txtSet", value, "btnSet", "Set");
+            Assert.That(page.Post("ddlGet", item).Value("txtGet"), Is.EqualTo(value));
+        }
+
         [Test]
         public void Multi_ConnectsOnlyWithTheRightKey()
         {
@@ -50,11 +59,7 @@ namespace SiteTests
             var page = Connect("Multi.aspx", "UserKey1");
             Assert.That(page.Post("ddlGet", "Serial Number").Value("txtGet"), Is.EqualTo("TP-000101"));
             Assert.That(page.Post("ddlGet", "Max Network Users").Value("txtGet"), Is.EqualTo("5"));
-
-            page = page.Post("ddlSet", "Counter");
-            var counter = (int.Parse(page.Value("txtSet")) + 1).ToString();
-            page = page.Post("txtSet", counter, "btnSet", "Set");
-            Assert.That(page.Post("ddlGet", "Counter").Value("txtGet"), Is.EqualTo(counter));
+            AssertWritesAndReadsBack(page, "Counter");
         }
 
         [Test]
@@ -118,11 +123,7 @@ namespace SiteTests
             var page = ConnectPlus("UserKey1", "SafeKeyA", "SafeKeyB");
             Assert.That(page.Post("ddlGet", "Special ID").Value("txtGet"), Is.EqualTo("SID-7001"));
             Assert.That(page.Post("ddlGet", "Network Users").Value("txtGet"), Is.EqualTo("1"));
-
-            page = page.Post("ddlSet", "Timer");
-            var timer = (int.Parse(page.Value("txtSet")) + 1).ToString();
-            page = page.Post("txtSet", timer, "btnSet", "Set");
-            Assert.That(page.Post("ddlGet", "Timer").Value("txtGet"), Is.EqualTo(timer));
+            AssertWritesAndReadsBack(page, "Timer");
         }
 
         [Test]
