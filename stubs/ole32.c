@@ -26,7 +26,6 @@ typedef struct {
 #define E_NOTIMPL ((HRESULT)0x80004001)
 #define E_NOINTERFACE ((HRESULT)0x80004002)
 #define REGDB_E_CLASSNOTREG ((HRESULT)0x80040154)
-#define VT_EMPTY 0
 #define VT_I4 3
 #define VT_BSTR 8
 enum { NOT_ATTACHED = 1, WRONG_KEY = 2, WRITE_ERROR = 4, BAD_SERVER = 5, NO_SERVER = 6 };
@@ -250,7 +249,7 @@ static HRESULT GetTPlusData(control *c, int item, VARIANT *ret)
 {
     lock *l = current(c);
     BSTR s = NULL;
-    memset(ret, 0, sizeof *ret);
+    memset(ret, 0, sizeof *ret); /* VT_EMPTY */
     if (!l) return S_OK;
     switch (item) {
     case SERIALNUMBER: s = l->serial; break;
