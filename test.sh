@@ -3,7 +3,8 @@
 # against it and stops the site, whatever the result. Exits non-zero when a test fails.
 set -eu
 cd "$(dirname "$0")"
-export PORT=${TEST_PORT:-8180} SITE_URL=http://127.0.0.1:${TEST_PORT:-8180}/
+export PORT=${TEST_PORT:-8180}
+export SITE_URL=http://127.0.0.1:$PORT/
 dotnet build -nologo -v q tests/SiteTests.csproj
 ./start.sh > tests/bin/site.log 2>&1 &
 site=$!

@@ -266,18 +266,14 @@ static HRESULT GetTPlusData(control *c, int item, VARIANT *ret)
     return S_OK;
 }
 
+/* The writes are _DTiny's, which set WRITE_ERROR when no lock is current. */
 static HRESULT SetTPlusData(control *c, int item, VARIANT value, short *ret)
 {
-    lock *l = current(c);
-    c->err = WRITE_ERROR;
-    if (l && item == DATAPARTITION && value.vt == VT_BSTR) {
-        bstr_free(l->partition);
-        l->partition = bstr_copy(value.bstrVal);
-        c->err = 0;
-    } else if (l && (item == COUNTER || item == TIMER) && value.vt == VT_I4) {
-        *(item == COUNTER ? &l->counter : &l->timer) = value.lVal;
-        c->err = 0;
-    }
+    c->err = 0;
+    if (item == DATAPARTITION && value.vt == VT_BSTR) put_DataPartition(c, value.bstrVal);
+    else if (item == COUNTER && value.vt == VT_I4) put_Counter(c, value.lVal);
+    else if (item == TIMER && value.vt == VT_I4) put_Timer(c, value.lVal);
+    else c->err = WRITE_ERROR;
     *ret = c->err;
     return S_OK;
 }
