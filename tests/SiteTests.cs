@@ -41,6 +41,17 @@ namespace SiteTests
             Assert.That(page.Post("ddlGet", item).Value("txtGet"), Is.EqualTo(value));
         }
 
+        /// <summary>Sets a number item to text that is no number: a red message on lblErr, and nothing written.</summary>
+        static void AssertRefusesText(Page page, string item)
+        {
+            page = page.Post("ddlSet", item);
+            var value = page.Value("txtSet");
+            page = page.Post("txtSet", "ten", "btnSet", "Set");
+            Assert.That(page.Text("lblErr"), Is.EqualTo("مقدار را صحیح وارد نمایید"));
+            Assert.That(page.Color("lblErr"), Is.EqualTo("Red"));
+            Assert.That(page.Post("ddlGet", item).Value("txtGet"), Is.EqualTo(value));
+        }
+
         [Test]
         public void Multi_ConnectsOnlyWithTheRightKey()
         {
@@ -60,6 +71,7 @@ namespace SiteTests
             Assert.That(page.Post("ddlGet", "Serial Number").Value("txtGet"), Is.EqualTo("TP-000101"));
             Assert.That(page.Post("ddlGet", "Max Network Users").Value("txtGet"), Is.EqualTo("5"));
             AssertWritesAndReadsBack(page, "Counter");
+            AssertRefusesText(page, "Counter");
         }
 
         [Test]
@@ -163,13 +175,9 @@ namespace SiteTests
         }
 
         [Test]
-        public void NonNumericCounterEndsTheRequestAndWritesNothing()
+        public void PlusSingle_RefusesANonNumericCounter()
         {
-            var page = ConnectPlus("UserKey1", "SafeKeyA", "SafeKeyB").Post("ddlSet", "Counter");
-            var counter = page.Value("txtSet");
-
-            Assert.That(page.Post("txtSet", "ten", "btnSet", "Set").Status, Is.EqualTo(500));
-            Assert.That(page.Post("ddlGet", "Counter").Value("txtGet"), Is.EqualTo(counter));
+            AssertRefusesText(ConnectPlus("UserKey1", "SafeKeyA", "SafeKeyB"), "Counter");
         }
     }
 }

@@ -172,13 +172,21 @@ namespace MultiSampleTiny_ASP.NET_2013_
                 if (ddlSet.SelectedIndex == 1)
                     t.DataPartition = txtSet.Text;
 
-                // Convert.ToInt32 throws on empty or non-numeric text, and on values outside the
-                // Int32 range. This handler catches neither, and nothing is written in that case.
+                // Counter and timer take a whole number within Int32. Other text writes nothing and
+                // is reported on lblErr2.
+                int value;
+                if (!int.TryParse(txtSet.Text, out value) && ddlSet.SelectedIndex > 1)
+                {
+                    lblErr2.Text = "مقدار را صحیح وارد نمایید";
+                    lblErr2.ForeColor = Color.Red;
+                    return;
+                }
+
                 if (ddlSet.SelectedIndex == 2)
-                    t.Counter = Convert.ToInt32(txtSet.Text);
+                    t.Counter = value;
 
                 if (ddlSet.SelectedIndex == 3)
-                    t.Timer = Convert.ToInt32(txtSet.Text);
+                    t.Timer = value;
             }
         }
 

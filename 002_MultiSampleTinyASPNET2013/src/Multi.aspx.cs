@@ -178,13 +178,21 @@ namespace MultiSampleTiny_ASP.NET_2013_
                 if (ddlSet.SelectedIndex == 1)
                     t.DataPartition = txtSet.Text;
 
-                // Convert.ToInt32 throws for empty or non-numeric text and for values beyond
-                // Int32. The exception is not caught, and the property is not written.
+                // Counter and timer take a whole number within Int32. Other text writes nothing and
+                // is reported on lblErr.
+                int value;
+                if (!int.TryParse(txtSet.Text, out value) && ddlSet.SelectedIndex > 1)
+                {
+                    lblErr.Text = "مقدار را صحیح وارد نمایید";
+                    lblErr.ForeColor = Color.Red;
+                    return;
+                }
+
                 if (ddlSet.SelectedIndex == 2)
-                    t.Counter = Convert.ToInt32(txtSet.Text);
+                    t.Counter = value;
 
                 if (ddlSet.SelectedIndex == 3)
-                    t.Timer = Convert.ToInt32(txtSet.Text);
+                    t.Timer = value;
             }
         }
 

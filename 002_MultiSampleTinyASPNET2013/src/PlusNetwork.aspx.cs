@@ -211,6 +211,11 @@ namespace MultiSampleTiny_ASP.NET_2013_
         protected void ddlSet_SelectedIndexChanged(object sender, EventArgs e)
         {
             var t1 = show();
+            // As in ddlGet_SelectedIndexChanged, nothing happens unless the connection code is 0.
+            if (t1.GetTPlusErrorCode() != 0)
+            {
+                return;
+            }
             if (ddlSet.SelectedIndex == 1)
             {
                 txtSet.Text = Convert.ToString(t1.GetTPlusData(TINYLib.EnumTPlusData.TPLUS_DATAPARTITION));
@@ -231,23 +236,33 @@ namespace MultiSampleTiny_ASP.NET_2013_
         protected void btnSet_Click(object sender, EventArgs e)
         {
             var t1 = show();
+            // As in ddlGet_SelectedIndexChanged, nothing happens unless the connection code is 0.
+            if (t1.GetTPlusErrorCode() != 0)
+            {
+                return;
+            }
             if (ddlSet.SelectedIndex == 1)
             {
                 // The data partition is passed as the raw text, while counter and timer are parsed
                 // to numbers below.
                 t1.SetTPlusData(TINYLib.EnumTPlusData.TPLUS_DATAPARTITION, txtSet.Text);
             }
+            // Counter and timer take a whole number from -2,147,483,648 to 2,147,483,647. Other
+            // text writes nothing and is reported on lblErr.
+            int value;
+            if (!int.TryParse(txtSet.Text, out value) && ddlSet.SelectedIndex > 1)
+            {
+                lblErr.Text = "مقدار را صحیح وارد نمایید";
+                lblErr.ForeColor = Color.Red;
+                return;
+            }
             if (ddlSet.SelectedIndex == 2)
             {
-                // Convert.ToInt32 accepts only a whole decimal number from -2,147,483,648 to
-                // 2,147,483,647. Empty text or letters throw FormatException, larger values throw
-                // OverflowException, and in both cases the handler stops before anything is
-                // written.
-                t1.SetTPlusData(TINYLib.EnumTPlusData.TPLUS_COUNTER, Convert.ToInt32(txtSet.Text));
+                t1.SetTPlusData(TINYLib.EnumTPlusData.TPLUS_COUNTER, value);
             }
             if (ddlSet.SelectedIndex == 3)
             {
-                t1.SetTPlusData(TINYLib.EnumTPlusData.TPLUS_TIMER, Convert.ToInt32(txtSet.Text));
+                t1.SetTPlusData(TINYLib.EnumTPlusData.TPLUS_TIMER, value);
             }
         }
 

@@ -207,6 +207,9 @@ namespace MultiSampleTiny_ASP.NET_2013_
             // The error code is turned into text because ErrorShowPlus compares strings. It is
             // read right after show, so it reflects the FindFirstTPlus call made there.
             string err  = resCheck.GetTPlusErrorCode().ToString();
+            // A failed connect closes the panels that an earlier one opened.
+            pnlGet.Enabled = false;
+            pnlSet.Enabled = false;
             ErrorShowPlus( pnlGet, pnlSet, err, lblErr );
         }
 
@@ -291,6 +294,10 @@ namespace MultiSampleTiny_ASP.NET_2013_
             // Find information.
             TinyPlusCtrl resCheck = show();
 
+            // As for reading, nothing happens unless the lock is found.
+            if ( resCheck.GetTPlusErrorCode() != 0 )
+                return;
+
             // Check for partition.
             if ( ddlSet.SelectedIndex == 1 )
             {
@@ -322,6 +329,10 @@ namespace MultiSampleTiny_ASP.NET_2013_
             // Find information.
             TinyPlusCtrl resCheck = show();
 
+            // As for reading, nothing happens unless the lock is found.
+            if ( resCheck.GetTPlusErrorCode() != 0 )
+                return;
+
             // Check for partition.
             if ( ddlSet.SelectedIndex == 1 )
             {
@@ -332,24 +343,30 @@ namespace MultiSampleTiny_ASP.NET_2013_
                     txtSet.Text );
             }
 
+            // Counter and timer take a whole number within Int32. Other text writes nothing and
+            // is reported on lblErr.
+            int value;
+            if ( !int.TryParse( txtSet.Text, out value ) && 
+                ddlSet.SelectedIndex > 1 )
+            {
+                lblErr.Text = "مقدار را صحیح وارد نمایید";
+                lblErr.ForeColor = Color.Red;
+                return;
+            }
+
             // Check for counter.
             if ( ddlSet.SelectedIndex == 2 )
             {
-                // Convert.ToInt32 throws FormatException for non-numeric text and
-                // OverflowException outside the Int32 range. Either one ends the request before
-                // anything is written.
                 resCheck.SetTPlusData( 
                     EnumTPlusData.TPLUS_COUNTER, 
-                    (object)Convert.ToInt32(
-                    txtSet.Text ));
+                    (object)value );
             }
 
             if ( ddlSet.SelectedIndex == 3 )
             {
                 resCheck.SetTPlusData( 
                     EnumTPlusData.TPLUS_TIMER, 
-                    (object)Convert.ToInt32(
-                    txtSet.Text ));
+                    (object)value );
             }
         }
 
@@ -1440,7 +1457,8 @@ namespace MultiSampleTiny_ASP.NET_2013_
             TinyPlusCtrl resCheck = showNext();
 
             // Same as the connect button, except the result goes to lblErrNext. This keeps the
-            // first search's message on lblErr visible.
+            // first search's message on lblErr visible. The panels are not closed on a failure,
+            // because the other handlers work on the first lock.
             string err = 
                 resCheck.GetTPlusErrorCode().ToString();
             // Reports the outcome of the FindNextTPlus search.

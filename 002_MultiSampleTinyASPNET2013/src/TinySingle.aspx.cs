@@ -10,8 +10,8 @@ namespace MultiSampleTiny_ASP.NET_2013_
     {
         /// <summary>
         /// Maps the lock error code, passed as its decimal string, to a Persian status message on
-        /// lbl. Only "0" enables the get and set panels; no branch disables them, so a later
-        /// failure leaves them as they were. A code outside 0 to 11 leaves lbl unchanged.
+        /// lbl. Only "0" enables the get and set panels; no branch disables them, so a failed next
+        /// search leaves them as they were. A code outside 0 to 11 leaves lbl unchanged.
         /// </summary>
         private void ErrorShow(Panel pnl1, Panel pnl2, string err, Label lbl, TINYLib.Tiny t)
         {
@@ -99,6 +99,10 @@ namespace MultiSampleTiny_ASP.NET_2013_
             TINYLib.Tiny t = show();
            
             string err = t.TinyErrCode.ToString();
+            // The other handlers do not check the lock, so a failed connect closes the panels
+            // that an earlier one opened.
+            pnlGet.Enabled = false;
+            pnlSet.Enabled = false;
             ErrorShow(pnlGet, pnlSet,err,lblErr, t);  
              
            
@@ -177,15 +181,22 @@ namespace MultiSampleTiny_ASP.NET_2013_
                // page.
                t.SetDataPartitionHID(txtSet.Text);
             }
+            // Counter and timer take a whole number within Int32. Other text writes nothing and is
+            // reported on lblErr.
+            int value;
+            if (!int.TryParse(txtSet.Text, out value) && ddlSet.SelectedIndex > 1)
+            {
+                lblErr.Text = "مقدار را صحیح وارد نمایید";
+                lblErr.ForeColor = Color.Red;
+                return;
+            }
             if (ddlSet.SelectedIndex == 2)
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException
-                // outside the Int32 range; neither is caught here.
-                t.SetCounterHID(Convert.ToInt32(txtSet.Text));
+                t.SetCounterHID(value);
             }
             if (ddlSet.SelectedIndex == 3)
             {
-                t.SetTimerHID(Convert.ToInt32(txtSet.Text));
+                t.SetTimerHID(value);
             }
         }
 
