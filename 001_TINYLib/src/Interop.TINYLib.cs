@@ -66,7 +66,7 @@ namespace TINYLib
             // advised here, so this id must name that interface.
             Guid eventsInterfaceId = new Guid(new byte[] {0x1d, 0xe0, 0x7e, 0xa0, 0xe, 0x2f, 0xb, 0x4d, 0xac, 0x35, 0x2d, 0x19, 0x76, 0x68, 0x29, 0xde});
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
-            m_ConnectionPoint = (COMTypes.IConnectionPoint) connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // The list is created fresh each time the connection point is looked up again, because
             // removing the last sink sets both to null.
             m_aEventSinkHelpers = new ArrayList();

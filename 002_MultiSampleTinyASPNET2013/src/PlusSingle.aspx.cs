@@ -359,14 +359,14 @@ namespace MultiSampleTiny_ASP.NET_2013_
             {
                 resCheck.SetTPlusData( 
                     EnumTPlusData.TPLUS_COUNTER, 
-                    (object)value );
+                    value );
             }
 
             if ( ddlSet.SelectedIndex == 3 )
             {
                 resCheck.SetTPlusData( 
                     EnumTPlusData.TPLUS_TIMER, 
-                    (object)value );
+                    value );
             }
         }
 
