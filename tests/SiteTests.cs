@@ -4,7 +4,7 @@ using NUnit.Framework;
 namespace SiteTests
 {
     /// <summary>
-    /// Each job of the site's pages, driven over HTTP against the site as start.sh serves it, with
+    /// What each of the site's pages does, driven over HTTP against the site as start.sh serves it, with
     /// the locks of stubs/locks.txt: two answer UserKey1/SafeKeyA/SafeKeyB, one UserKey2/SafeKeyC/SafeKeyD.
     /// </summary>
     [TestFixture]
